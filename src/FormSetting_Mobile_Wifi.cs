@@ -5,6 +5,19 @@ namespace BRITETO.PrinterSetting
 {
     public partial class FormSetting_Mobile_Wifi : Form
     {
+        private BRITETO.Printer.PrinterPort printer;
+        private BRITETO.Printer.PrinterGDS P_GDS;
+        private bool bEn;
+        private System.Threading.Thread downloadThread;
+        private string[] SSIDList;
+
+        public FormSetting_Mobile_Wifi(BRITETO.Printer.PrinterPort printer)
+        {
+            InitializeComponent();
+            this.printer = printer;
+            P_GDS = new BRITETO.Printer.PrinterGDS(printer);
+        }
+
         private void button1_Click(object sender, EventArgs e)
         {
             string sTime = "";
@@ -45,10 +58,10 @@ namespace BRITETO.PrinterSetting
                 // A reply of five characters or fewer is treated as a failed read.
                 if (SSID.Length > 5)
                 {
-                    // Lines are split on CR after CRLF is folded to CR, so either line ending
+                    // Lines are split on LF after CRLF is folded to LF, so either line ending
                     // works. A line counts only if it has at least three tab-separated fields, and
                     // field index 1 is listed.
-                    SSIDList = SSID.Replace("\r\n", "\r").Split('\r');
+                    SSIDList = SSID.Replace("\r\n", "\n").Split('\n');
                     comboBox1.Items.Clear();
 
                     for (int count = 0; count < SSIDList.Length; ++count)
