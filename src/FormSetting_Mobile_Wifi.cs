@@ -8,7 +8,7 @@ namespace BRITETO.PrinterSetting
         private BRITETO.Printer.PrinterPort printer;
         private BRITETO.Printer.PrinterGDS P_GDS;
         private bool bEn;
-        private System.Threading.Thread downloadThread;
+        private System.Threading.Thread ctlStateThread;
         private string[] SSIDList;
 
         public FormSetting_Mobile_Wifi(BRITETO.Printer.PrinterPort printer)
@@ -42,9 +42,9 @@ namespace BRITETO.PrinterSetting
                 this.Cursor = Cursors.WaitCursor;
 
                 bEn = false;
-                downloadThread = new System.Threading.Thread(SetCtlState);
-                downloadThread.IsBackground = true;
-                downloadThread.Start();
+                ctlStateThread = new System.Threading.Thread(SetCtlState);
+                ctlStateThread.IsBackground = true;
+                ctlStateThread.Start();
 
                 dtPrev = DateTime.Now;
                 // The printer needs a few seconds after the scan command before it has results to
@@ -84,9 +84,9 @@ namespace BRITETO.PrinterSetting
             {
                 // Controls are re-enabled here so they unlock even when the scan throws.
                 bEn = true;
-                downloadThread = new System.Threading.Thread(SetCtlState);
-                downloadThread.IsBackground = true;
-                downloadThread.Start();
+                ctlStateThread = new System.Threading.Thread(SetCtlState);
+                ctlStateThread.IsBackground = true;
+                ctlStateThread.Start();
 
                 this.Cursor = Cursors.Default;
 
