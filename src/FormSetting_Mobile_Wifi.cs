@@ -66,9 +66,9 @@ namespace BRITETO.PrinterSetting
 
                     for (int count = 0; count < SSIDList.Length; ++count)
                     {
-                        string[] a = SSIDList[count].Split('\t');
-                        if (a.Length > 2)
-                            comboBox1.Items.Add(a[1]);
+                        string[] fields = SSIDList[count].Split('\t');
+                        if (fields.Length > 2)
+                            comboBox1.Items.Add(fields[1]);
                     }
                 }
                 else
